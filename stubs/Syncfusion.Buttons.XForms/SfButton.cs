@@ -1,0 +1,7 @@
+// Stand-in for Syncfusion's button (not served): a plain Xamarin.Forms button.
+namespace Syncfusion.XForms.Buttons
+{
+    public class SfButton : Xamarin.Forms.Button
+    {
+    }
+}
