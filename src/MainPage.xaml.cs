@@ -6,7 +6,7 @@ namespace WPC
     [System.ComponentModel.DesignTimeVisible(false)]
     public partial class MainPage : global::Xamarin.Forms.ContentPage
     {
-        int chars = 2;
+        int letterCase = 2;
         private int charsCount = 32;
         public MainPage()
         {
@@ -34,15 +34,15 @@ namespace WPC
                     var deviceId = Plugin.DeviceInfo.CrossDeviceInfo.Current.Id;
                     var newPassword = txtPassword.Text;
 
-                    if (chars == 1)
+                    if (letterCase == 1)
                     {
                         newPassword = System.Globalization.CultureInfo.CurrentCulture.TextInfo.ToTitleCase(HashPWD(txtWord.Text + deviceId.ToString()).ToLower());
                     }
-                   else if (chars == 2)
+                   else if (letterCase == 2)
                     {
                         newPassword = HashPWD(txtWord.Text + deviceId.ToString()).ToUpper();
                     }
-                    else if (chars == 3)
+                    else if (letterCase == 3)
                     {
                         newPassword = HashPWD(txtWord.Text + deviceId.ToString()).ToLower();
                     }
@@ -80,15 +80,15 @@ namespace WPC
             {
                 if (cboChar.SelectedValue.ToString().Contains("1"))
                 {
-                    chars = 1;
+                    letterCase = 1;
                 }
                 else if (cboChar.SelectedValue.ToString().Contains("All uppercase"))
                 {
-                    chars = 2;
+                    letterCase = 2;
                 }
                 else if (cboChar.SelectedValue.ToString().Contains("All lowecase"))
                 {
-                    chars = 3;
+                    letterCase = 3;
                 }
 
             }
