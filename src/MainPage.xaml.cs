@@ -57,7 +57,7 @@ namespace WPC
                 catch (Exception ex)
                 {
 
-                    await DisplayAlert("Error occurred", ex.Message.ToString(), "OK");
+                    await DisplayAlert("Error occurred", ex.Message, "OK");
                 }
             }
             else
